@@ -60,7 +60,14 @@ namespace ToolHat
 		public ToolHatButton[] ControlList
 		{
 			get{return controlList;}
-			set{controlList = value;}
+			set
+			{
+				// take off the old buttons, put the new ones on the toolbar
+				foreach(ToolHatButton button in controlList)
+					this.Controls.Remove(button);
+				controlList = value;
+				this.Controls.AddRange(controlList);
+			}
 		}
 	}
 }
