@@ -98,8 +98,9 @@ namespace ToolHat.Tests
 			button.Caption = "Open";
 			Bitmap bitmap = Draw(button);
 			Assert.Equal(Color.FromArgb(70, 130, 180).ToArgb(), bitmap.GetPixel(12, 12).ToArgb());
-			Assert.Equal(0, TextPixels(bitmap, 0) - TextPixels(bitmap, button.MyIcon.Width + 7));
-			Assert.True(TextPixels(bitmap, 0) > 0);
+			int text = TextPixels(bitmap, 0);
+			Assert.True(text > 0);
+			Assert.Equal(text, TextPixels(bitmap, button.MyIcon.Width + 7));
 		}
 
 		[Fact]
