@@ -74,8 +74,9 @@ namespace ToolHat.Tests
 			MouseButton button = new MouseButton();
 			Assert.Equal(back, Draw(button).GetPixel(1, 1).ToArgb());
 			button.MoveIn();
-			Assert.Equal(lit, Draw(button).GetPixel(1, 1).ToArgb());
-			Assert.Equal(Color.DarkSlateBlue.ToArgb(), Draw(button).GetPixel(0, 0).ToArgb());
+			Bitmap bitmap = Draw(button);
+			Assert.Equal(lit, bitmap.GetPixel(1, 1).ToArgb());
+			Assert.Equal(Color.DarkSlateBlue.ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
 			button.Press();
 			Assert.Equal(pressed, Draw(button).GetPixel(1, 1).ToArgb());
 			// held but dragged off: drawn normal
