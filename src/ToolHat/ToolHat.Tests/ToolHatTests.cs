@@ -86,7 +86,12 @@ namespace ToolHat.Tests
 			button.Release();
 			Assert.Equal(lit, Draw(button).GetPixel(1, 1).ToArgb());
 			button.MoveOut();
+			// a shown button repaints when code pushes it
+			bool invalidated = false;
+			button.CreateControl();
+			button.Invalidated += delegate { invalidated = true; };
 			button.Pushed = true;
+			Assert.True(invalidated);
 			Assert.Equal(pressed, Draw(button).GetPixel(1, 1).ToArgb());
 		}
 

@@ -81,7 +81,7 @@ namespace ToolHat
 		public bool Pushed
 		{
 			get{return depressed;}
-			set{depressed = value;}
+			set{depressed = value; this.Invalidate();}
 		}
 
 		public string Caption
