@@ -10,7 +10,7 @@ namespace ToolHat
 	{
 		private System.ComponentModel.Container components;
 
-		private string caption;
+		private string caption = "";
 		public Icon icon;
 		public string iconFile = "";
 
@@ -20,13 +20,6 @@ namespace ToolHat
 
 		public ToolHatButton()
 		{
-			components = null;
-			caption = "";
-			icon = null;
-			iconFile = "";
-			mouseOver = false;
-			buttondown = false;
-			depressed = false;
 			// This call is required by the Windows Form Designer.
 			InitializeComponent();
 			
@@ -39,7 +32,6 @@ namespace ToolHat
 			{
 				icon = null;
 			}
-			caption = "";
 
 		}
 
